@@ -1,0 +1,15 @@
+namespace TouchOptions_Core
+{
+    /// <summary>
+    /// Win32 values: mouse input type, arrow cursor id, reload-cursors action.
+    /// </summary>
+    class INPUT
+    {
+        public const int MOUSE = 0;
+        public INPUT(){
+        }
+        public static uint IDC_ARROW = 32512;// Array_names_ For_Arrow_Cursor
+        public static uint SPI_SETCURSORS = 0x0057;
+    }
+
+}

@@ -1,0 +1,70 @@
+using System;
+
+
+
+
+
+
+using System.Windows;
+
+
+
+using System.Windows.Controls;
+
+using Microsoft.VisualBasic;
+
+
+
+namespace TouchOptions_Core
+{
+    public class TouchOptionsApp : System.Windows.Application
+    {
+        protected override void OnStartup(StartupEventArgs e)
+        {
+
+            new TouchOptions_Core();
+
+            try
+            {
+                base.OnStartup(e); ;
+            }
+            catch (Exception exc)
+            {
+                System.Windows.MessageBox.Show(exc.Message.ToString());
+            }
+        }
+
+        protected override void OnExit(ExitEventArgs e)
+        {
+            // Hiding the icon before Dispose removes it from the notification area at exit.
+            InputNotifyIcon.thisIcon.Visible = false;
+            InputNotifyIcon.thisIcon.Dispose();
+            InputNotifyIcon.thisIcon.Icon=null;
+            
+        }
+
+        public void Invoke()
+        {
+            try
+            {
+                MainWindow.Activate();
+
+                MainWindow.Show();
+
+                MainWindow.Topmost = true;
+
+            }
+
+
+            catch (Exception exc)
+            {
+
+                System.Windows.MessageBox.Show(exc.Message.ToString());
+
+            }
+            // Runs after the catch, so the window is restored even when showing it failed.
+            MainWindow.WindowState = System.Windows.WindowState.Normal;
+
+        }
+    }
+}
