@@ -36,7 +36,10 @@ namespace TouchOptions_Core
 
         protected override void OnExit(ExitEventArgs e)
         {
-            // Hiding the icon before Dispose removes it from the notification area at exit.
+            // Hiding the icon before Dispose removes it from the notification area at exit. The
+            // icon is null when the window was never minimized.
+            if (InputNotifyIcon.thisIcon == null)
+                return;
             InputNotifyIcon.thisIcon.Visible = false;
             InputNotifyIcon.thisIcon.Dispose();
             InputNotifyIcon.thisIcon.Icon=null;
