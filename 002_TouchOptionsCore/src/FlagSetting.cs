@@ -104,9 +104,8 @@ namespace TouchOptions_Core
             InputInt.Major = osInfo.Version.Major;
             InputInt.Minor = osInfo.Version.Minor;
 
-            // Needs both major 6 or higher and minor 1 or higher, e.g. 6.1 gives true and 6.0
-            // gives false.
-            if ((InputInt.Major >= 6) && (InputInt.Minor >= 1))
+            // True from 6.1 on, e.g. 6.1 and 10.0 give true and 6.0 gives false.
+            if ((InputInt.Major > 6) || ((InputInt.Major == 6) && (InputInt.Minor >= 1)))
             {
                 InputBool.OsWin7 = true;
             }
