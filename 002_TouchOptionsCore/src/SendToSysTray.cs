@@ -88,11 +88,11 @@ namespace TouchOptions_Core
                         // icon.
                         InputNotifyIcon.thisIcon = new System.Windows.Forms.NotifyIcon();
                         InputNotifyIcon.thisIcon.Icon = Resources.fingerprint;
-                    }
 
-                    //Add a Mouse Click event to the icon.
-                    InputNotifyIcon.thisIcon.MouseClick +=
-                        new System.Windows.Forms.MouseEventHandler(CurrentIcon_MouseClick);
+                        //Add a Mouse Click event to the icon, once with the icon.
+                        InputNotifyIcon.thisIcon.MouseClick +=
+                            new System.Windows.Forms.MouseEventHandler(CurrentIcon_MouseClick);
+                    }
 
                     InputNotifyIcon.thisIcon.Text = InputString.TouchOptions; // Text on hover
                 }
