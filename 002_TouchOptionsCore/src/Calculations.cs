@@ -41,8 +41,8 @@ namespace TouchOptions_Core
         public float CalculateAverage(int Value1, int Value2)                           //Calculates the average of two values
         {
 
-            // The division is on ints before the float conversion, so 3 and 4 give 3.0, not 3.5.
-            float Result = (Value1 + Value2) / 2;                                       //Adds the 2 values and then divides the sum by 2 to get average value
+            // The sum is taken as a long and divided as a float, so 3 and 4 give 3.5.
+            float Result = (Value1 + (long)Value2) / 2f;                                //Adds the 2 values and then divides the sum by 2 to get average value
 
             return Result;
         }
@@ -101,8 +101,8 @@ namespace TouchOptions_Core
             }
         }
         /// <summary>
-        /// When i is 1 this checks for an integer; any other i checks for four dot-separated parts.
-        /// Empty text is always invalid.
+        /// When i is 1 this checks for an integer; any other i checks for four dot-separated numbers
+        /// from 0 to 255. Empty text is always invalid.
         /// </summary>
         public bool Validate(string Text, int i)                                        //Validates the string entered by user as an input
         {
@@ -149,9 +149,8 @@ namespace TouchOptions_Core
                 try                                                                     //extract value from boxes
                 {
 
-                    // Only the part count is tested, so any text with exactly three dots passes,
-                    // even with empty or non-numeric parts. Null text throws here and is caught as
-                    // invalid.
+                    // Four parts, each a number from 0 to 255, are needed. Null text throws here
+                    // and is caught as invalid.
                     String[] S = Text.Split('.');                                       //splits Addresss around these deliminators
 
                     foreach (String subString in S)
@@ -159,7 +158,7 @@ namespace TouchOptions_Core
                         temp++;                                                          //temp stores the number of values extracted from user entered address
                     }
 
-                    if (temp == 4) { IsValid = true; }                                  //if temp = 4, it means that valid IP address is given
+                    if (temp == 4 && S.All(part => byte.TryParse(part, out _))) { IsValid = true; } //if there are 4 parts from 0 to 255, a valid IP address is given
                 }
 
                 catch
