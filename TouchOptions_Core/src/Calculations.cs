@@ -93,8 +93,8 @@ namespace TouchOptions_Core
         {
             // Counts only when no right click is pending and the last point lies within 350 in X
             // of the first sample. Y is not checked.
-            if (InputBool.DoneOnceDoubleClick && !InputBool.doRightClick && InputInt.PrevioustempX >= InputInt.CountIndex1X - 350 &&
-                InputInt.PrevioustempX <= InputInt.CountIndex1X + 350)                    //Required flag state for this calculation
+            if (InputBool.DoneOnceDoubleClick && !InputBool.doRightClick && InputInt.PrevioustempX >= InputInt.CountIndex1X - InputInt.XRange &&
+                InputInt.PrevioustempX <= InputInt.CountIndex1X + InputInt.XRange)        //Required flag state for this calculation
 
             {
                 InputInt.NoOfLeftClicks++;                                //Increments left click count each time this function is called

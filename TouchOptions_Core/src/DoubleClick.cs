@@ -27,15 +27,14 @@ namespace TouchOptions_Core
         /// <summary>
         /// Fires only while DoneOnceDoubleClick is set and the new touch starts at most 40 samples
         /// after the last release, within 350 in X and 2600 in Y of the previous point. A zero x or
-        /// y never passes. The limits are literals, so editing InputInt.XRange, YRange or
-        /// DoubleClickRange does not change them.
+        /// y never passes. The limits are InputInt.DoubleClickRange, XRange and YRange.
         /// </summary>
         public void DoubleClickOp(int x, int y)                                         
         {
 
-           if (InputBool.DoneOnceDoubleClick && InputInt.ValidCurrentCount <= InputInt.InvalidCurrentcount + 40 && x != 0 && x >= InputInt.PrevioustempX - 350 &&
-               x <= InputInt.PrevioustempX + 350 && y != 0 && y >= InputInt.PrevioustempY - 2600 &&
-               y <= InputInt.PrevioustempY + 2600)                                      //Checks the range of points detected by SDK
+           if (InputBool.DoneOnceDoubleClick && InputInt.ValidCurrentCount <= InputInt.InvalidCurrentcount + InputInt.DoubleClickRange && x != 0 && x >= InputInt.PrevioustempX - InputInt.XRange &&
+               x <= InputInt.PrevioustempX + InputInt.XRange && y != 0 && y >= InputInt.PrevioustempY - InputInt.YRange &&
+               y <= InputInt.PrevioustempY + InputInt.YRange)                         //Checks the range of points detected by SDK
             {
                 MouseOp.DoDoubleClick();                                                //if those points are within the range, then Doubleclick Mouse operation is made
 

@@ -75,8 +75,8 @@ namespace TouchOptions_Core
                 InputInt.CountIndexRange80 = Convert.ToInt32(FS.SplitString(GetData(FileName, 15)));
 
                 // Clamped to 35 or more, e.g. 20 becomes 35; larger values are kept.
-                if (InputInt.CountIndexRange80 < 35)
-                    InputInt.CountIndexRange80 = 35;
+                if (InputInt.CountIndexRange80 < InputInt.LeastRightClickRange)
+                    InputInt.CountIndexRange80 = InputInt.LeastRightClickRange;
 
                 FS.TouchConfigFlagSet(DoubleClick, RightClick, Zoom, Drag);
 

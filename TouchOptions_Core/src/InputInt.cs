@@ -26,8 +26,8 @@ namespace TouchOptions_Core
         public const int InvalidData = 1;
 
         /// <summary>
-        /// DoubleClick, RightClick and CountLeftClicks use 350, 2600 and 40 as literals, so
-        /// changing these constants alone affects none of them.
+        /// The X and Y distances, and the samples between release and touch, that DoubleClick,
+        /// RightClick and CountLeftClicks allow.
         /// </summary>
         public const int XRange = 350;
 

@@ -33,7 +33,7 @@ namespace TouchOptions_Core
         /// </summary>
         public void MoveMouseOnly(int X, int Y)                                         //used for multi touch custom SDK
         {
-            if (X != 0.5 && Y != 0.5)                                                   //if X and Y are not 0.5
+            if (X != InputDouble.UnCalibratedValue && Y != InputDouble.UnCalibratedValue) //if X and Y are not 0.5
 			{
                                                                                         //move the mouse pointer to X,Y point obtained from Multi touch SDK
 

@@ -33,12 +33,12 @@ namespace TouchOptions_Core
             if (InputInt.ValidCurrentCount == InputInt.CountIndexRange80 && InputBool.DoneOnceRightUp)
                                                                                         //checks for the flag state
             {
-                if (CI80x >= InputInt.CountIndex20x - 350 && CI80x <= InputInt.CountIndex20x + 350)
+                if (CI80x >= InputInt.CountIndex20x - InputInt.XRange && CI80x <= InputInt.CountIndex20x + InputInt.XRange)
                                                                                         //Checks the X range of points detected by SDK
                 {
-                    if (CI80y >= InputInt.CountIndex20y - 2600 && CI80y <= InputInt.CountIndex20y + 2600
-                        && CI80x >= InputInt.CountIndex40x - 350 && CI80x <= InputInt.CountIndex40x + 350
-                        && CI80y >= InputInt.CountIndex40y - 2600 && CI80y <= InputInt.CountIndex40y + 2600)   //Checks the Y range of points detected by SDK
+                    if (CI80y >= InputInt.CountIndex20y - InputInt.YRange && CI80y <= InputInt.CountIndex20y + InputInt.YRange
+                        && CI80x >= InputInt.CountIndex40x - InputInt.XRange && CI80x <= InputInt.CountIndex40x + InputInt.XRange
+                        && CI80y >= InputInt.CountIndex40y - InputInt.YRange && CI80y <= InputInt.CountIndex40y + InputInt.YRange)   //Checks the Y range of points detected by SDK
                     {
                         MouseOp.DoRightClick(CI80x, CI80y);                             //if those points are within the range, then Rightclick Mouse operation is made
 

@@ -33,9 +33,8 @@ namespace TouchOptions_Core
             FS.SecondTouchValidFlagSet();                                              //calls the SecondTouchValidFlagSet method of FS instance of FlagSetting class
 
             // The first ten valid samples are only counted: ignoreSamples climbs from 0 to 10, and
-            // zooming starts on the eleventh call. The literal 9 matches
-            // InputInt.IgnoreSampleRange.
-            if (InputInt.ignoreSamples > 9)                                           //if count of ignore samples is greater than 9
+            // zooming starts on the eleventh call.
+            if (InputInt.ignoreSamples > InputInt.IgnoreSampleRange)                  //if count of ignore samples is greater than 9
             {
                 Zm.ZoomOp();                                                           //calls the ZoomOp method of Zm instance of Zoom class
             }

@@ -126,16 +126,16 @@ namespace TouchOptions_Core
                         if (InputBool.Minimized == false)
                         {
                             // The timeout is given in milliseconds.
-                            InputNotifyIcon.thisIcon.ShowBalloonTip(15, null, InputString.TouchOptions,
+                            InputNotifyIcon.thisIcon.ShowBalloonTip(InputInt.SysTrayBallonTime, null, InputString.TouchOptions,
                                 System.Windows.Forms.ToolTipIcon.None);
                         }
                         else
                         {
                             // When the window comes back from the minimized state, the tip shows
                             // only when flag is 2.
-                            if (InputInt.flag == 2)
+                            if (InputInt.flag == InputInt.SingleTouchInput2)
                             {
-                                InputNotifyIcon.thisIcon.ShowBalloonTip(15, null, InputString.TouchOptions,
+                                InputNotifyIcon.thisIcon.ShowBalloonTip(InputInt.SysTrayBallonTime, null, InputString.TouchOptions,
                                     System.Windows.Forms.ToolTipIcon.None);
                             }
                         }

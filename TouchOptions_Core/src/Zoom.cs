@@ -26,7 +26,7 @@ namespace TouchOptions_Core
 
             // The first 11 samples (ignoreSamples 0 to 10) only record the gap;
             // SecondTouchInvalidFlagSet resets the count for the next gesture.
-            if (InputInt.ignoreSamples <= 10)
+            if (InputInt.ignoreSamples <= InputInt.IgnoreSampleXcdRange)
             {
                 InputInt.ignoreSamples++;
                 InputInt.PreviousCheckingX = InputInt.CurrentCheckingX;
@@ -75,7 +75,7 @@ namespace TouchOptions_Core
                 {
                     // Each unit of gap change gives 120, e.g. a gap growing by 3 gives 360; a
                     // shrinking gap gives a negative amount.
-                    MouseOp.DoZoom(InputFloat.ScrollCenterX, InputFloat.ScrollCenterY, InputInt.ZoomDiff * 120);
+                    MouseOp.DoZoom(InputFloat.ScrollCenterX, InputFloat.ScrollCenterY, InputInt.ZoomDiff * InputInt.ZoomInRange);
                     InputBool.ZoomIn = true;
                     InputBool.ZoomOut = false;
                 }
@@ -93,7 +93,7 @@ namespace TouchOptions_Core
 
                 if (InputBool.ZoomOut)
                 {
-                    MouseOp.DoZoom(InputFloat.ScrollCenterX, InputFloat.ScrollCenterY, InputInt.ZoomDiff * -120);
+                    MouseOp.DoZoom(InputFloat.ScrollCenterX, InputFloat.ScrollCenterY, InputInt.ZoomDiff * InputInt.ZoomOutRange);
                     InputBool.ZoomIn = false;
                     InputBool.ZoomOut = true;
                 }
