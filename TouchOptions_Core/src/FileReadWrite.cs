@@ -109,23 +109,23 @@ namespace TouchOptions_Core
 
             // Get the SHM Bit Values
 
-            if (BW.GetShmFlag(1) == 1)
-                finalFlag = 1;
+            if (BW.GetShmFlag(InputInt.WinTouch) == 1)
+                finalFlag = InputInt.MultiTouchWin7;
             // Later checks win: bit 8 overrides 2, and 2 overrides 1, e.g. bits 1 and 8 together
             // give 0.
-            if (BW.GetShmFlag(2) == 1)
-                finalFlag = 2;
-            if (BW.GetShmFlag(8) == 1)
-                finalFlag = 0;
+            if (BW.GetShmFlag(InputInt.Mouse) == 1)
+                finalFlag = InputInt.SingleTouchInput2;
+            if (BW.GetShmFlag(InputInt.Custom) == 1)
+                finalFlag = InputInt.MultiTouchCustom;
             // Win7Touch is only set here; with neither bit 16 nor bit 32 it keeps its earlier
             // value.
-            if (BW.GetShmFlag(16) == 1)
-                InputInt.Win7Touch = 1;
-            if (BW.GetShmFlag(32) == 1)
-                InputInt.Win7Touch = 2;
-            if (BW.GetShmFlag(64) == 1)
+            if (BW.GetShmFlag(InputInt.One_Touch_Win7) == 1)
+                InputInt.Win7Touch = InputInt.ONETOUCH;
+            if (BW.GetShmFlag(InputInt.Two_Touch_Win7) == 1)
+                InputInt.Win7Touch = InputInt.TWOTOUCH;
+            if (BW.GetShmFlag(InputInt.Disable_Drag) == 1)
                 InputBool.disableWin7Drag = true;
-            if (BW.GetShmFlag(64) == 0)
+            if (BW.GetShmFlag(InputInt.Disable_Drag) == 0)
                 InputBool.disableWin7Drag = false;
             if (BW.GetShmFlag(128) == 1)
                 InputBool.DontMinimize = true;
@@ -139,11 +139,11 @@ namespace TouchOptions_Core
             // flag, or 2 before 6.1.
             if (DataFilePresent == true)
             {
-                if (finalFlag == 1)
+                if (finalFlag == InputInt.MultiTouchWin7)
                 {
                     if (FS.FlagSetOs() == false)
                     {
-                        flagTemp = 2;
+                        flagTemp = InputInt.SingleTouchInput2;
                         return flagTemp;
                     }
 
@@ -156,7 +156,7 @@ namespace TouchOptions_Core
             {
                 if (FS.FlagSetOs() == false)
                 {
-                    flagTemp = 2;
+                    flagTemp = InputInt.SingleTouchInput2;
                     return flagTemp;
                 }
 

@@ -174,48 +174,48 @@ namespace TouchOptions_Core
             {
                 if (flag == true)
                 {
-                    BW.SetShmFlag(1); //Contact Flag
-                    BW.ClearShmFlag(2);
-                    BW.ClearShmFlag(8);
+                    BW.SetShmFlag(InputInt.WinTouch); //Contact Flag
+                    BW.ClearShmFlag(InputInt.Mouse);
+                    BW.ClearShmFlag(InputInt.Custom);
                 }
                 else
                 {
-                    BW.ClearShmFlag(1); //Contact Flag
+                    BW.ClearShmFlag(InputInt.WinTouch); //Contact Flag
                     // Without contact, flag 0 or 1 sets bit 8 and flag 2 or 3 sets bit 2; other
                     // values clear both.
-                    if ((InputInt.flag == 1) || (InputInt.flag == 0))
-                        BW.SetShmFlag(8);
+                    if ((InputInt.flag == InputInt.MultiTouchWin7) || (InputInt.flag == InputInt.MultiTouchCustom))
+                        BW.SetShmFlag(InputInt.Custom);
                     else
-                        BW.ClearShmFlag(8);
+                        BW.ClearShmFlag(InputInt.Custom);
 
-                    if ((InputInt.flag == 2) || (InputInt.flag == 3))
-                        BW.SetShmFlag(2);
+                    if ((InputInt.flag == InputInt.SingleTouchInput2) || (InputInt.flag == InputInt.MultiTouchTuio))
+                        BW.SetShmFlag(InputInt.Mouse);
                     else
-                        BW.ClearShmFlag(2);
+                        BW.ClearShmFlag(InputInt.Mouse);
                 }
             }
 
             if ((Win7OrDragOrTouch == 1) || (Win7OrDragOrTouch == 4))
             {
                 // Win7 Touch and Mouse Configuration
-                if (InputInt.Win7Touch == 1)
-                    BW.SetShmFlag(16);
+                if (InputInt.Win7Touch == InputInt.ONETOUCH)
+                    BW.SetShmFlag(InputInt.One_Touch_Win7);
                 else
-                    BW.ClearShmFlag(16);
+                    BW.ClearShmFlag(InputInt.One_Touch_Win7);
                 // Win7Touch 1 sets bit 16 and 2 sets bit 32; any other value clears both.
-                if (InputInt.Win7Touch == 2)
-                    BW.SetShmFlag(32);
+                if (InputInt.Win7Touch == InputInt.TWOTOUCH)
+                    BW.SetShmFlag(InputInt.Two_Touch_Win7);
                 else
-                    BW.ClearShmFlag(32);
+                    BW.ClearShmFlag(InputInt.Two_Touch_Win7);
             }
 
             if ((Win7OrDragOrTouch == 2) || (Win7OrDragOrTouch == 4))
             {
                 // Win7 Drag
                 if (InputBool.disableWin7Drag == true)
-                    BW.SetShmFlag(64);
+                    BW.SetShmFlag(InputInt.Disable_Drag);
                 if (InputBool.disableWin7Drag == false)
-                    BW.ClearShmFlag(64);
+                    BW.ClearShmFlag(InputInt.Disable_Drag);
             }
 
             // Every call other than 5 clears bit 256, so that bit lasts only until the next
@@ -224,7 +224,7 @@ namespace TouchOptions_Core
             {
                 // Flag for the Don't minimize
                 BW.SetShmFlag(256); //Don't minimize Flag
-                BW.ClearShmFlag(2); //Two touch flag
+                BW.ClearShmFlag(InputInt.Mouse); //Two touch flag
             }
             else
             {

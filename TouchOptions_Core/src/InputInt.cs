@@ -169,6 +169,6 @@ namespace TouchOptions_Core
 
         public static int PreviousCount = 0;
 
-        public static int Win7Touch = 2;    //One_Touch or Two_Touch
+        public static int Win7Touch = TWOTOUCH;    //One_Touch or Two_Touch
     }
 }
