@@ -33,18 +33,14 @@ namespace TouchOptions_Core
         /// </summary>
         public int CalculateAbsoluteDifference(int Value1, int Value2)                  //Calculates the absolute difference between two values
         {
-            int Result = Math.Abs(Value1 - Value2);                                     //uses Math.abs to calculate absolute difference of two values
-
-            return Result;
+            return Math.Abs(Value1 - Value2);                                           //uses Math.abs to calculate absolute difference of two values
         }
 
         public float CalculateAverage(int Value1, int Value2)                           //Calculates the average of two values
         {
 
             // The sum is taken as a long and divided as a float, so 3 and 4 give 3.5.
-            float Result = (Value1 + (long)Value2) / 2f;                                //Adds the 2 values and then divides the sum by 2 to get average value
-
-            return Result;
+            return (Value1 + (long)Value2) / 2f;                                        //Adds the 2 values and then divides the sum by 2 to get average value
         }
 
         public void IncrementFlag(ref int flag)                                         //Increments the flag value
@@ -106,8 +102,6 @@ namespace TouchOptions_Core
         /// </summary>
         public bool Validate(string Text, int i)                                        //Validates the string entered by user as an input
         {
-            int temp = 0;
-
             bool IsValid = false;
 
             if (i == 1)                                                                 //Checks isvalid bool value if value is 1
@@ -116,12 +110,9 @@ namespace TouchOptions_Core
                 {
                     try
                     {
-                        int result1;
-
                         // TryParse accepts a sign and surrounding white space, and returns false
                         // rather than throwing on overflow.
-                        bool isNumerical = int.TryParse(Text, out result1);             //checks whether string is a numerical string
-                        if (isNumerical)                                                //if yes then
+                        if (int.TryParse(Text, out _))                                  //if the string is a numerical string
                         {
                             IsValid = true;                                             // string is valid 
                         }
@@ -153,12 +144,7 @@ namespace TouchOptions_Core
                     // and is caught as invalid.
                     String[] S = Text.Split('.');                                       //splits Addresss around these deliminators
 
-                    foreach (String subString in S)
-                    {
-                        temp++;                                                          //temp stores the number of values extracted from user entered address
-                    }
-
-                    if (temp == 4 && S.All(part => byte.TryParse(part, out _))) { IsValid = true; } //if there are 4 parts from 0 to 255, a valid IP address is given
+                    if (S.Length == 4 && S.All(part => byte.TryParse(part, out _))) { IsValid = true; } //if there are 4 parts from 0 to 255, a valid IP address is given
                 }
 
                 catch

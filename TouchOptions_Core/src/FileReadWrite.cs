@@ -42,7 +42,7 @@ namespace TouchOptions_Core
             WriteAppData(FileName, data); // Data to be written for the flag settings 
             WriteAppData(FileName, "ApplicationName"); 
             WriteAppData(FileName, InputString.MT2_64);
-            WriteAppData(FileName, "TouchOptions_Core");
+            WriteAppData(FileName, InputString.TouchOptions);
             WriteAppData(FileName, InputString.TuioApplication);
             WriteAppData(FileName, "TuioDetails");
             WriteAppData(FileName, InputString.TuioHost);
@@ -61,7 +61,7 @@ namespace TouchOptions_Core
         //,TouchConfiguration.      
         public int ReadFrmFile(string FileName)
         {
-            if (Convert.ToBoolean(System.IO.File.Exists(FileName)) == true) // Check the existence of the file, if it exists go inside and continue the processing.
+            if (System.IO.File.Exists(FileName)) // Check the existence of the file, if it exists go inside and continue the processing.
             {
                 InputString.line = GetData(FileName, 1);
                 InputString.MT2_64 = GetData(FileName, 3);
@@ -143,8 +143,7 @@ namespace TouchOptions_Core
                 {
                     if (FS.FlagSetOs() == false)
                     {
-                        flagTemp = InputInt.SingleTouchInput2;
-                        return flagTemp;
+                        return InputInt.SingleTouchInput2;
                     }
 
                     return finalFlag;
@@ -156,8 +155,7 @@ namespace TouchOptions_Core
             {
                 if (FS.FlagSetOs() == false)
                 {
-                    flagTemp = InputInt.SingleTouchInput2;
-                    return flagTemp;
+                    return InputInt.SingleTouchInput2;
                 }
 
                 return finalFlag;

@@ -137,8 +137,7 @@ namespace TouchOptions_Core
         {
             // Returns the text after the last '=', e.g. "Zoom=True" gives "True" and "a=b=c" gives
             // "c". Without '=' the whole string comes back; null input throws.
-            string splitstring = data;
-            string[] splittedvalues = splitstring.Split('=');
+            string[] splittedvalues = data.Split('=');
             string splitValue = null;
             foreach (string parts in splittedvalues)
                 splitValue = parts;

@@ -51,7 +51,7 @@ namespace TouchOptions_Core
         public void DoDoubleClick()
         {
             // Flags 6 sends left down and left up in one input at the current position.
-            MovXY.MouseMove(0, 0, 6, 0); ;                                          //Calls the function readymade in the .dll file to simulate the left down, left up event that is double click
+            MovXY.MouseMove(0, 0, 6, 0);                                            //Calls the function readymade in the .dll file to simulate the left down, left up event that is double click
         }
         public void DoRightClick(int pMouseX, int pMouseY)
         {

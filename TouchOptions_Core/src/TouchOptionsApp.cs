@@ -26,11 +26,11 @@ namespace TouchOptions_Core
 
             try
             {
-                base.OnStartup(e); ;
+                base.OnStartup(e);
             }
             catch (Exception exc)
             {
-                System.Windows.MessageBox.Show(exc.Message.ToString());
+                System.Windows.MessageBox.Show(exc.Message);
             }
         }
 
@@ -62,7 +62,7 @@ namespace TouchOptions_Core
             catch (Exception exc)
             {
 
-                System.Windows.MessageBox.Show(exc.Message.ToString());
+                System.Windows.MessageBox.Show(exc.Message);
 
             }
             // Runs after the catch, so the window is restored even when showing it failed.
