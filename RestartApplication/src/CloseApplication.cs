@@ -31,9 +31,9 @@ namespace RestartApplication
 
                     // Process names are given without the .exe extension.
                     Process[] ApplicationName = Process.GetProcessesByName(AppName);
-                    Process[] MT2_driver = Process.GetProcessesByName(InputString.TouchOptions);
+                    Process[] TouchOptions = Process.GetProcessesByName(InputString.TouchOptions);
                     Process[] Tuio = Process.GetProcessesByName(InputString.MT2Tuio);
-                    if (ApplicationName.Length == 0 && MT2_driver.Length == 0 && Tuio.Length == 0)
+                    if (ApplicationName.Length == 0 && TouchOptions.Length == 0 && Tuio.Length == 0)
                         break;
                     else
                         Thread.Sleep(10);

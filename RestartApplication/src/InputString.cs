@@ -7,7 +7,7 @@ namespace RestartApplication
         /// <summary>
         /// Relative path, resolved against the working directory at startup.
         /// </summary>
-        public static String ClosingApplicationNames = "FenveTraDataFile.txt";
+        public static String DataFileName = "FenveTraDataFile.txt";
         public static String MT2Driver = "MT2Driver";
         public static String MT2_64 = "MT2_64";
         public static String TouchOptions = "TouchOptions_Core";

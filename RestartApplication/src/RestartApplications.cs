@@ -24,8 +24,8 @@ namespace RestartApplication
         {
             try
             {
-                ProcessStartInfo FileName = new ProcessStartInfo(AppName);
-                Process.Start(FileName);
+                ProcessStartInfo StartInfo = new ProcessStartInfo(AppName);
+                Process.Start(StartInfo);
             }
             catch(Exception ex)
             {

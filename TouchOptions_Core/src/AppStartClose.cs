@@ -20,12 +20,12 @@ namespace TouchOptions_Core
         {
             try
             {
-                ProcessStartInfo procEditor = new ProcessStartInfo(); // Process start info
-                procEditor.FileName = AppName; // Start the application 
-                procEditor.Arguments = Arguments; 
+                ProcessStartInfo startInfo = new ProcessStartInfo(); // Process start info
+                startInfo.FileName = AppName; // Start the application 
+                startInfo.Arguments = Arguments; 
                 // With the .NET Framework default UseShellExecute of true, FileName may be a
                 // document as well as a program.
-                Process.Start(procEditor); // Start the process
+                Process.Start(startInfo); // Start the process
             }
             catch (Exception ex)
             {

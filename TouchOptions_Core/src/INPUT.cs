@@ -8,7 +8,7 @@ namespace TouchOptions_Core
         public const int MOUSE = 0;
         public INPUT(){
         }
-        public static uint IDC_ARROW = 32512;// Array_names_ For_Arrow_Cursor
+        public static uint IDC_ARROW = 32512;// Id of the standard arrow cursor
         public static uint SPI_SETCURSORS = 0x0057;
     }
 

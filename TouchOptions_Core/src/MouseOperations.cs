@@ -97,7 +97,7 @@ namespace TouchOptions_Core
         {
             MovXY.MouseMove(X, Y, 32769, 0);                                        //Calls the function readymade in the .dll file to simulate the move event
         }
-        public void DoRelativeMove(int X, int Y)                                    //Simulates the mouse move only operation having absolute coordinates
+        public void DoMoveOnly(int X, int Y)                                        //Simulates the mouse move only operation having absolute coordinates
         {
             // Sends the same absolute move as DoMove; X and Y are on the 0 to 65535 scale.
             MovXY.MouseMove(X, Y, 32769, 0);                                        //Calls the function readymade in the .dll file to simulate the move event

@@ -37,7 +37,7 @@ namespace TouchOptions_Core
 			{
                                                                                         //move the mouse pointer to X,Y point obtained from Multi touch SDK
 
-                MouseOp.DoRelativeMove(X, Y);                                           //calls the DoRelativeMove method of MouseOp in TouchOptions_Core.dll
+                MouseOp.DoMoveOnly(X, Y);                                               //calls the DoMoveOnly method of MouseOp in TouchOptions_Core.dll
             }
         }
     }

@@ -41,14 +41,14 @@ namespace TouchOptions_Core
         /// Creates or opens the named mapping, sized for two BXY records, and maps it writable.
         /// Both processes must use the same name.
         /// </summary>
-        public IntPtr CreateSharedMemory(string Address)
+        public IntPtr CreateSharedMemory(string Name)
 
         {
 
             uint sizeOfSharedMemory = (uint)(2 * Marshal.SizeOf(typeof(BXY)));
 
             // A handle of -1 backs the mapping with the page file instead of a disk file.
-            IntPtr mapping = importingDll.CreateFileMapping(new IntPtr(INVALID_HANDLE_VALUE), IntPtr.Zero, PageProtection.ReadWrite, 0, sizeOfSharedMemory, Address);
+            IntPtr mapping = importingDll.CreateFileMapping(new IntPtr(INVALID_HANDLE_VALUE), IntPtr.Zero, PageProtection.ReadWrite, 0, sizeOfSharedMemory, Name);
 
             if (mapping == IntPtr.Zero)
 

@@ -65,13 +65,13 @@ namespace TouchOptions_Core
 
             int k = 0;                                                                  //counter for Thread sleep for every 1000 execuion of first touch flag invalid
 
-            int InputX;
+            int firstCount;
 
-            int InputY;
+            int firstState;
 
             int scroll;
 
-            int count;
+            int secondState;
 
             float fx;
 
@@ -83,9 +83,9 @@ namespace TouchOptions_Core
 
             while (true)
             {
-                InputX = *aPtr;
+                firstCount = *aPtr;
 
-                InputY = *(aPtr + 1);
+                firstState = *(aPtr + 1);
 
                 // Raw 250 becomes 0.25 here, and later 16383 after scaling by 65535 and truncating
                 // to int.
@@ -95,14 +95,14 @@ namespace TouchOptions_Core
 
                 scroll = *(aPtr + 4);
 
-                count = *(aPtr + 5);
+                secondState = *(aPtr + 5);
 
                 sx = *(aPtr + 6) / 1000.0f;
 
                 sy = *(aPtr + 7) / 1000.0f;
 
             // 999 in both slots is the stop signal; no other value ends the loop.
-            if (InputX == 999 && InputY == 999)
+            if (firstCount == 999 && firstState == 999)
                                       
             {
 
@@ -110,7 +110,7 @@ namespace TouchOptions_Core
 
             }
 
-           if (InputInt.flag == InputInt.MoveMouseOnlyInput && InputY == InputInt.ValidData)
+           if (InputInt.flag == InputInt.MoveMouseOnlyInput && firstState == InputInt.ValidData)
             {
 
                MoveOnly.MoveMouseOnly((int)(fx * 65535), (int)(fy * 65535));//MoveMouseOnly method of MoveOnly object of MoveMouse class
@@ -136,10 +136,10 @@ namespace TouchOptions_Core
 
                 InputInt.IntSy = (int)InputFloat.SAbsoluteY;
 
-                if (InputY == InputInt.ValidData)
+                if (firstState == InputInt.ValidData)
                 {
 
-                    InputInt.ValidCurrentCount = InputX;
+                    InputInt.ValidCurrentCount = firstCount;
 
                     InputBool.FirstTouchInvalidSetOnce = false;
 
@@ -153,10 +153,10 @@ namespace TouchOptions_Core
 
                 }
 
-                if (InputY == InputInt.InvalidData)
+                if (firstState == InputInt.InvalidData)
                 {
 
-                    InputInt.InvalidCurrentcount = InputX;
+                    InputInt.InvalidCurrentcount = firstCount;
 
                     // FirstTouchInvalid runs once per run of invalid samples; the valid branch
                     // above clears the guard.
@@ -170,7 +170,7 @@ namespace TouchOptions_Core
 
                 }
 
-                if (count == InputInt.ValidData)
+                if (secondState == InputInt.ValidData)
                 {
 
                     InputBool.SecondTouchInvalidSetOnce = false;
@@ -186,7 +186,7 @@ namespace TouchOptions_Core
                   
                 }
 
-                if (count == InputInt.InvalidData && !InputBool.SecondTouchInvalidSetOnce)
+                if (secondState == InputInt.InvalidData && !InputBool.SecondTouchInvalidSetOnce)
                 {
 
                     SC.SecondTouchInvalid();//Calls the SecondTouchInvalid method of SC object of SecondTouch class
@@ -203,7 +203,7 @@ namespace TouchOptions_Core
             }
 
             // Recorded after every pass, whatever the mode.
-            InputInt.PreviousCount = InputX;
+            InputInt.PreviousCount = firstCount;
             }
 
             }

@@ -17,7 +17,7 @@ namespace RestartApplication
             Hide();
             foreach (Process p in Process.GetProcessesByName("RestartApplication"))
                 i++;
-            RFF.Restart(InputString.ClosingApplicationNames);
+            RFF.Restart(InputString.DataFileName);
             Close();
         }
         private ReadFromFile RFF = ReadFromFile.Instance;
